@@ -1,0 +1,198 @@
+/*
+ * Exposes the Java okio/TypedOptions class and its Kotlin companion to managed code as a sealed
+ * list type backed by a Java object. Each member packs its arguments into a stack-allocated
+ * JniArgumentValue buffer and calls the Java member by name and JNI signature through the cached
+ * JniPeerMembers. Any object it gets back is wrapped with GetObject, which takes over the local
+ * reference. Instances come either from the constructor, which takes a managed list plus an
+ * Options object, or from Of, which takes an Iterable and a Function1 and is reachable statically
+ * or through the Companion object. Get and GetSize forward the AbstractList element access to the
+ * Java object, which holds the items.
+ */
+using System;
+using System.Collections;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Square.OkIO
+{
+	[global::Android.Runtime.Register ("okio/TypedOptions", DoNotGenerateAcw = true)]
+	[global::Java.Interop.JavaTypeParameters (new [] {"T"})]
+	public sealed class TypedOptions : global::Kotlin.Collections.AbstractList {
+		// Hides the base class_ref with new so that this type reports its own JNI class handle,
+		// taken from this type's peer members.
+		internal static new IntPtr class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		internal TypedOptions (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		// The type name string must match the Register attribute on the class, because every field
+		// and method lookup in this class goes through this object.
+		static readonly JniPeerMembers _members = new XAPeerMembers ("okio/TypedOptions", typeof (TypedOptions));
+
+		[Register ("Companion")]
+		public static CompanionStatic Companion {
+			get {
+				// Reads the static Companion field by name and JNI type signature, and hands its
+				// local reference to the returned wrapper.
+				return global::Java.Lang.Object.GetObject<CompanionStatic> (_members.StaticFields.GetObjectValue ("Companion.Lokio/TypedOptions$Companion;").Handle, JniHandleOwnership.TransferLocalRef);
+			}
+		}
+
+		[global::Android.Runtime.Register ("okio/TypedOptions$Companion", DoNotGenerateAcw=true)]
+		public sealed class CompanionStatic : global::Java.Lang.Object {
+
+			internal static new IntPtr class_ref {
+				get {
+					return _members.JniPeerType.PeerReference.Handle;
+				}
+			}
+
+			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+				get { return _members; }
+			}
+
+			protected override IntPtr ThresholdClass {
+				get { return _members.JniPeerType.PeerReference.Handle; }
+			}
+
+			protected override global::System.Type ThresholdType {
+				get { return _members.ManagedPeerType; }
+			}
+
+			internal CompanionStatic (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+			{
+			}
+
+			static readonly JniPeerMembers _members = new XAPeerMembers ("okio/TypedOptions$Companion", typeof (CompanionStatic));
+
+			[global::Android.Runtime.Register (".ctor", "(Lkotlin/jvm/internal/DefaultConstructorMarker;)V", "")]
+			public unsafe CompanionStatic (global::Kotlin.Jvm.Internal.DefaultConstructorMarker arg0)
+				: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			{
+				// A non-zero handle means a Java peer is already attached, so no second Java
+				// instance is created.
+				if (Handle != IntPtr.Zero)
+					return;
+
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+					__args [0] = new JniArgumentValue (arg0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) arg0).Handle);
+					// The Java object is allocated first and its handle is attached to this
+					// wrapper, and only then is FinishCreateInstance called with the same
+					// signature.
+					var __r = _members.InstanceMethods.StartCreateInstance ("(Lkotlin/jvm/internal/DefaultConstructorMarker;)V", ((object) this).GetType (), __args);
+					SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
+					_members.InstanceMethods.FinishCreateInstance ("(Lkotlin/jvm/internal/DefaultConstructorMarker;)V", this, __args);
+				} finally {
+					// Keeps the marker wrapper reachable until the JNI call has returned, so its
+					// handle stays valid during the call.
+					GC.KeepAlive (arg0);
+				}
+			}
+
+			[global::Android.Runtime.Register ("of", "(Ljava/lang/Iterable;Lkotlin/jvm/functions/Function1;)Lokio/TypedOptions;", "")]
+			[global::Java.Interop.JavaTypeParameters (new [] {"T"})]
+			public unsafe global::Square.OkIO.TypedOptions Of (global::Java.Lang.IIterable arg0, global::Kotlin.Jvm.Functions.IFunction1 arg1)
+			{
+				const string __id = "of.(Ljava/lang/Iterable;Lkotlin/jvm/functions/Function1;)Lokio/TypedOptions;";
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+					__args [0] = new JniArgumentValue (arg0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) arg0).Handle);
+					__args [1] = new JniArgumentValue (arg1 == null ? IntPtr.Zero : ((global::Java.Lang.Object) arg1).Handle);
+					// Calls the companion's own of method nonvirtually on this companion instance,
+					// with the iterable and the encoding function.
+					var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
+					return global::Java.Lang.Object.GetObject<global::Square.OkIO.TypedOptions> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				} finally {
+					GC.KeepAlive (arg0);
+					GC.KeepAlive (arg1);
+				}
+			}
+
+		}
+
+		[global::Android.Runtime.Register (".ctor", "(Ljava/util/List;Lokio/Options;)V", "")]
+		public unsafe TypedOptions (global::System.Collections.IList? arg0, global::Square.OkIO.Options? arg1)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			// Turns the managed list into a Java list local reference, which this constructor owns
+			// until the finally block.
+			IntPtr native_arg0 = global::Android.Runtime.JavaList.ToLocalJniHandle (arg0);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+				__args [0] = new JniArgumentValue (native_arg0);
+				__args [1] = new JniArgumentValue (arg1 == null ? IntPtr.Zero : ((global::Java.Lang.Object) arg1).Handle);
+				var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/util/List;Lokio/Options;)V", ((object) this).GetType (), __args);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
+				_members.InstanceMethods.FinishCreateInstance ("(Ljava/util/List;Lokio/Options;)V", this, __args);
+			} finally {
+				// Frees the converted list reference whether the constructor call succeeds or
+				// throws, so local references do not pile up.
+				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_arg0);
+				GC.KeepAlive (arg0);
+				GC.KeepAlive (arg1);
+			}
+		}
+
+		[global::Android.Runtime.Register ("get", "(I)Ljava/lang/Object;", "")]
+		public override unsafe global::Java.Lang.Object? Get (int p0)
+		{
+			const string __id = "get.(I)Ljava/lang/Object;";
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue (p0);
+			// Dispatches virtually to the Java get with the index unchanged, and returns the
+			// element as a plain Java.Lang.Object rather than a typed value.
+			var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
+			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+		}
+
+		[global::Android.Runtime.Register ("getSize", "()I", "")]
+		public override unsafe int GetSize ()
+		{
+			const string __id = "getSize.()I";
+			// The Java int size is returned directly, with no handle to wrap or release.
+			var __rm = _members.InstanceMethods.InvokeAbstractInt32Method (__id, this, null);
+			return __rm;
+		}
+
+		[global::Android.Runtime.Register ("of", "(Ljava/lang/Iterable;Lkotlin/jvm/functions/Function1;)Lokio/TypedOptions;", "")]
+		[global::Java.Interop.JavaTypeParameters (new [] {"T"})]
+		public static unsafe global::Square.OkIO.TypedOptions Of (global::Java.Lang.IIterable arg0, global::Kotlin.Jvm.Functions.IFunction1 arg1)
+		{
+			const string __id = "of.(Ljava/lang/Iterable;Lkotlin/jvm/functions/Function1;)Lokio/TypedOptions;";
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+				__args [0] = new JniArgumentValue (arg0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) arg0).Handle);
+				__args [1] = new JniArgumentValue (arg1 == null ? IntPtr.Zero : ((global::Java.Lang.Object) arg1).Handle);
+				// Uses the static method table, so no companion instance is needed; the signature
+				// is the same one the companion's Of calls.
+				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
+				return global::Java.Lang.Object.GetObject<global::Square.OkIO.TypedOptions> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			} finally {
+				GC.KeepAlive (arg0);
+				GC.KeepAlive (arg1);
+			}
+		}
+
+	}
+}
