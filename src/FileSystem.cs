@@ -15,7 +15,6 @@ using Java.Util;
 using Java.Lang;
 using Java.Nio.FileNio;
 using Kotlin.Sequences;
-using Kotlin.Coroutines;
 using Kotlin.Jvm.Functions;
 using Square.OkIO;
 

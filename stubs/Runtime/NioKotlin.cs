@@ -1,0 +1,114 @@
+// STAND-IN for the Java.Nio and Kotlin stdlib bindings of the .NET for Android runtime: only the
+// types and members that the bindings, the example and the tests call, over JavaSide.Vm handles.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Android.Runtime;
+using Java.Interop;
+using JavaSide;
+
+namespace Java.Nio
+{
+	[Register ("java/nio/ByteBuffer", DoNotGenerateAcw = true)]
+	public class ByteBuffer : Java.Lang.Object
+	{
+		protected ByteBuffer (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+}
+
+namespace Java.Nio.Charset
+{
+	[Register ("java/nio/charset/Charset", DoNotGenerateAcw = true)]
+	public class Charset : Java.Lang.Object
+	{
+		protected Charset (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+}
+
+namespace Java.Nio.FileNio
+{
+	[Register ("java/nio/file/Path", "", "Java.Nio.FileNio.IPathInvoker")]
+	public interface IPath : IJavaObject
+	{
+	}
+
+	[Register ("java/nio/file/Path", DoNotGenerateAcw = true)]
+	internal sealed class IPathInvoker : Java.Lang.Object, IPath
+	{
+		IPathInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+
+	[Register ("java/nio/file/FileSystem", DoNotGenerateAcw = true)]
+	public abstract class FileSystem : Java.Lang.Object
+	{
+		protected FileSystem (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+}
+
+namespace Kotlin.Collections
+{
+	[Register ("kotlin/collections/AbstractList", DoNotGenerateAcw = true)]
+	public abstract class AbstractList : Java.Lang.Object, IEnumerable<Java.Lang.Object?>
+	{
+		protected AbstractList (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public abstract Java.Lang.Object? Get (int index);
+		public abstract int GetSize ();
+
+		/// <summary>The list view: size and items by index.</summary>
+		public int Count => GetSize ();
+		public Java.Lang.Object? this [int index] => Get (index);
+		public IEnumerator<Java.Lang.Object?> GetEnumerator () { for (int i = 0; i < Count; i++) yield return Get (i); }
+		IEnumerator IEnumerable.GetEnumerator () => GetEnumerator ();
+	}
+}
+
+namespace Kotlin.Jvm.Functions
+{
+	[Register ("kotlin/jvm/functions/Function1", "", "Kotlin.Jvm.Functions.IFunction1Invoker")]
+	public interface IFunction1 : IJavaObject
+	{
+		[Register ("invoke", "(Ljava/lang/Object;)Ljava/lang/Object;", "GetInvoke_Ljava_lang_Object_Handler:Kotlin.Jvm.Functions.IFunction1Invoker, Stubs")]
+		Java.Lang.Object? Invoke (Java.Lang.Object? p0);
+	}
+}
+
+namespace Kotlin.Jvm.Internal
+{
+	[Register ("kotlin/jvm/internal/DefaultConstructorMarker", DoNotGenerateAcw = true)]
+	public sealed class DefaultConstructorMarker : Java.Lang.Object
+	{
+		DefaultConstructorMarker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+}
+
+namespace Kotlin.Reflect
+{
+	[Register ("kotlin/reflect/KClass", "", "Kotlin.Reflect.IKClassInvoker")]
+	public interface IKClass : IJavaObject
+	{
+	}
+
+	[Register ("kotlin/reflect/KClass", DoNotGenerateAcw = true)]
+	internal sealed class IKClassInvoker : Java.Lang.Object, IKClass
+	{
+		IKClassInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+}
+
+namespace Kotlin.Sequences
+{
+	[Register ("kotlin/sequences/Sequence", "", "Kotlin.Sequences.ISequenceInvoker")]
+	public interface ISequence : IJavaObject
+	{
+		Java.Util.IIterator Iterator ();
+	}
+
+	[Register ("kotlin/sequences/Sequence", DoNotGenerateAcw = true)]
+	internal sealed unsafe class ISequenceInvoker : Java.Lang.Object, ISequence
+	{
+		static readonly JniPeerMembers _members = new XAPeerMembers ("kotlin/sequences/Sequence", typeof (ISequenceInvoker));
+		ISequenceInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public Java.Util.IIterator Iterator () =>
+			GetObject<Java.Util.IIterator> (_members.InstanceMethods.InvokeAbstractObjectMethod ("iterator.()Ljava/util/Iterator;", this, null).Handle, JniHandleOwnership.TransferLocalRef)!;
+	}
+}

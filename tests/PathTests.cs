@@ -1,0 +1,6 @@
+using Square.OkIO;
+using Xunit;
+
+public class PathTests
+{
+}
