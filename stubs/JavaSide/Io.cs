@@ -21,3 +21,38 @@ namespace JavaSide
 		public void Close () => Stream.Dispose ();
 	}
 }
+
+namespace JavaSide
+{
+	[JavaClass ("java/io/File")]
+	public sealed class JFile : JObject
+	{
+		public JFile (string path) { PathText = path; }
+		public string PathText { get; }
+
+		[JavaMember ("<init>.(Ljava/lang/String;)V")]
+		public static JFile New (string path) => new JFile (path);
+
+		[JavaMember ("getPath.()Ljava/lang/String;")]
+		public string GetPath () => PathText;
+
+		[JavaMember ("toPath.()Ljava/nio/file/Path;")]
+		public JNioPath ToPath () => new JNioPath (PathText);
+
+		public override string ToString () => PathText;
+		public override bool Equals (object? obj) => obj is JFile f && f.PathText == PathText;
+		public override int GetHashCode () => PathText.GetHashCode ();
+	}
+
+	/// <summary>A java.nio.file.Path of the default (local disk) file system.</summary>
+	[JavaClass ("java/nio/file/Path")]
+	public sealed class JNioPath : JObject
+	{
+		public JNioPath (string text) { Text = text; }
+		public string Text { get; }
+
+		public override string ToString () => Text;
+		public override bool Equals (object? obj) => obj is JNioPath p && p.Text == Text;
+		public override int GetHashCode () => Text.GetHashCode ();
+	}
+}

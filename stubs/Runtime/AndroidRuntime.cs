@@ -104,21 +104,21 @@ namespace Android.Runtime
 		static Dictionary<string, List<Type>> Registered ()
 		{
 			lock (wrappers) {
-				if (registered == null) {
-					registered = new ();
-					foreach (var asm in AppDomain.CurrentDomain.GetAssemblies ()) {
-						Type?[] types;
-						try { types = asm.GetTypes (); } catch (ReflectionTypeLoadException e) { types = e.Types; }
-						foreach (var t in types)
-							if (t != null && IsBindingType (t)) {
-								var name = t.GetCustomAttribute<RegisterAttribute> (false)!.Name;
-								if (!registered.TryGetValue (name, out var list))
-									registered [name] = list = new List<Type> ();
-								list.Add (t);
-							}
-					}
+				if (registered != null)
+					return registered;
+				var map = new Dictionary<string, List<Type>> ();
+				foreach (var asm in AppDomain.CurrentDomain.GetAssemblies ()) {
+					Type?[] types;
+					try { types = asm.GetTypes (); } catch (ReflectionTypeLoadException e) { types = e.Types; }
+					foreach (var t in types)
+						if (t != null && IsBindingType (t)) {
+							var name = t.GetCustomAttribute<RegisterAttribute> (false)!.Name;
+							if (!map.TryGetValue (name, out var list))
+								map [name] = list = new List<Type> ();
+							list.Add (t);
+						}
 				}
-				return registered;
+				return registered = map;
 			}
 		}
 
