@@ -26,3 +26,59 @@ try {
 Console.WriteLine ($"CompareTo(a, b): {Path.Get ("a").CompareTo (Path.Get ("b"))}  CompareTo(b, a): {Path.Get ("b").CompareTo (Path.Get ("a"))}");
 Console.WriteLine ($"ToFile: {path.ToFile ().Path}  ToNioPath: {path.ToNioPath ()}  back from File: {Path.Get (path.ToFile ())}  back from NIO: {Path.Get (path.ToNioPath (), true)}");
 Console.WriteLine ($"DIRECTORY_SEPARATOR: {Path.DirectorySeparator}  Companion.Get: {Path.Companion.Get (dir + "//x/./y")}");
+
+// FileSystem: a small tree under the directory, listed, inspected, copied, moved and deleted.
+var fs = FileSystem.System;
+var tree = path.Resolve ("okio-example");
+fs.DeleteRecursively (tree);
+fs.CreateDirectories (tree.Resolve ("sub/deeper"));
+fs.CreateDirectory (tree.Resolve ("other"));
+fs.CreateDirectory (tree.Resolve ("other"), false);
+System.IO.File.WriteAllText (tree.Resolve ("sub/a.txt").ToString (), "hello");
+fs.CreateSymlink (tree.Resolve ("link"), Path.Get ("sub"));
+Console.WriteLine ($"temporary directory: {FileSystem.SystemTemporaryDirectory}  Exists(tree): {fs.Exists (tree)}");
+Console.WriteLine ($"List: [{string.Join (", ", fs.List (tree))}]  ListOrNull(missing): {fs.ListOrNull (tree.Resolve ("missing"))?.Count.ToString () ?? "null"}");
+Console.WriteLine ($"ListRecursively: [{string.Join (", ", Items (fs.ListRecursively (tree)))}]");
+Console.WriteLine ($"ListRecursively following symlinks: [{string.Join (", ", Items (fs.ListRecursively (tree, true)))}]");
+foreach (var name in new [] { "sub/a.txt", "sub", "link" }) {
+	var md = fs.Metadata (tree.Resolve (name));
+	Console.WriteLine ($"Metadata({name}): IsRegularFile={md.IsRegularFile} IsDirectory={md.IsDirectory} SymlinkTarget={md.SymlinkTarget?.ToString () ?? "null"} Size={md.Size?.LongValue ().ToString () ?? "null"} Created={md.CreatedAtMillis?.LongValue ().ToString () ?? "null"} Modified={md.LastModifiedAtMillis?.LongValue ().ToString () ?? "null"} Accessed={md.LastAccessedAtMillis?.LongValue ().ToString () ?? "null"} Extras={md.Extras?.Count}");
+}
+var longClass = Kotlin.Jvm.JvmClassMappingKt.GetKotlinClass (Java.Lang.Class.ForName ("java.lang.Long"));
+var tagged = fs.Metadata (tree.Resolve ("sub/a.txt")).Copy (true, false, null, new Java.Lang.Long (99), null, null, null, new System.Collections.Generic.Dictionary<Kotlin.Reflect.IKClass, Java.Lang.Object?> { [longClass] = new Java.Lang.Long (7) });
+Console.WriteLine ($"Copy with extras: Size={tagged.Size?.LongValue ()} Extra(Long)={tagged.Extra (longClass)}  Extra(String)={tagged.Extra (Kotlin.Jvm.JvmClassMappingKt.GetKotlinClass (Java.Lang.Class.ForName ("java.lang.String")))?.ToString () ?? "null"}");
+fs.Copy (tree.Resolve ("sub/a.txt"), tree.Resolve ("b.txt"));
+fs.AtomicMove (tree.Resolve ("b.txt"), tree.Resolve ("other/c.txt"));
+Console.WriteLine ($"Copy then AtomicMove: other/c.txt holds \"{System.IO.File.ReadAllText (tree.Resolve ("other/c.txt").ToString ())}\", b.txt exists: {fs.Exists (tree.Resolve ("b.txt"))}");
+Console.WriteLine ($"Canonicalize(link/deeper/../a.txt): {fs.Canonicalize (tree.Resolve ("link/deeper/../a.txt"))}");
+Console.WriteLine ($"MetadataOrNull(missing): {fs.MetadataOrNull (tree.Resolve ("missing"))?.ToString () ?? "null"}");
+Show ("Metadata(missing)", () => fs.Metadata (tree.Resolve ("missing")));
+Show ("List(missing)", () => fs.List (tree.Resolve ("missing")));
+Show ("Canonicalize(missing)", () => fs.Canonicalize (tree.Resolve ("missing")));
+Show ("CreateDirectory(existing, mustCreate)", () => fs.CreateDirectory (tree.Resolve ("other"), true));
+Show ("CreateDirectories(existing, mustCreate)", () => fs.CreateDirectories (tree.Resolve ("sub"), true));
+Show ("Delete(non-empty dir)", () => fs.Delete (tree.Resolve ("sub")));
+Show ("Delete(missing, mustExist)", () => fs.Delete (tree.Resolve ("missing"), true));
+Show ("DeleteRecursively(missing, mustExist)", () => fs.DeleteRecursively (tree.Resolve ("missing"), true));
+Show ("Resources.CreateDirectory", () => FileSystem.Resources.CreateDirectory (Path.Get ("/x")));
+Console.WriteLine ($"Resources: Exists(/Square.OkIO.dll)={FileSystem.Resources.Exists (Path.Get ("/Square.OkIO.dll"))}  Get(default NIO).Exists(tree)={FileSystem.Get (Java.Nio.FileNio.FileSystems.Default)!.Exists (tree)}  Companion.Get={FileSystem.Companion.Get (Java.Nio.FileNio.FileSystems.Default).Exists (tree)}");
+fs.Delete (tree.Resolve ("other/c.txt"), true);
+fs.Delete (tree.Resolve ("missing"));
+fs.DeleteRecursively (tree, true);
+Console.WriteLine ($"after DeleteRecursively: Exists(tree)={fs.Exists (tree)}");
+
+static System.Collections.Generic.IEnumerable<object?> Items (Kotlin.Sequences.ISequence sequence)
+{
+	for (var it = sequence.Iterator (); it.HasNext ();)
+		yield return it.Next ();
+}
+
+static void Show (string what, Action action)
+{
+	try {
+		action ();
+		Console.WriteLine ($"{what}: no error");
+	} catch (Java.Lang.Throwable e) {
+		Console.WriteLine ($"{what}: {e.GetType ().Name}: {e.Message}");
+	}
+}

@@ -56,3 +56,41 @@ namespace JavaSide
 		public override int GetHashCode () => Text.GetHashCode ();
 	}
 }
+
+namespace JavaSide
+{
+	/// <summary>The static members of java.lang.Class; its instances are JavaClass objects.</summary>
+	[JavaClass ("java/lang/Class")]
+	public static class JClassStatics
+	{
+		[JavaMember ("forName.(Ljava/lang/String;)Ljava/lang/Class;")]
+		public static JavaClass ForName (string name) => Vm.FindClass (name.Replace ('.', '/'));
+	}
+
+	/// <summary>java.nio.file.FileSystems: the default file system.</summary>
+	[JavaClass ("java/nio/file/FileSystems")]
+	public static class JFileSystems
+	{
+		[JavaMember ("getDefault.()Ljava/nio/file/FileSystem;")]
+		public static JNioFileSystem GetDefault () => JNioFileSystem.Default;
+	}
+
+	[JavaClass ("kotlin/jvm/JvmClassMappingKt")]
+	public static class JJvmClassMapping
+	{
+		[JavaMember ("getKotlinClass.(Ljava/lang/Class;)Lkotlin/reflect/KClass;")]
+		public static JKClass GetKotlinClass (JavaClass javaClass) => new JKClass (javaClass);
+	}
+
+	/// <summary>A Kotlin class reference (KClass) of a Java class.</summary>
+	[JavaClass ("kotlin/jvm/internal/ClassReference", "kotlin/reflect/KClass")]
+	public sealed class JKClass : JObject
+	{
+		public JKClass (JavaClass javaClass) { JavaClass = javaClass; }
+		public JavaClass JavaClass { get; }
+
+		public override string ToString () => JavaClass.ToString ();
+		public override bool Equals (object? obj) => obj is JKClass k && k.JavaClass == JavaClass;
+		public override int GetHashCode () => JavaClass.GetHashCode ();
+	}
+}

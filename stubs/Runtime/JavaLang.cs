@@ -97,6 +97,20 @@ namespace Java.Lang
 		protected IndexOutOfBoundsException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 
+	[Register ("java/lang/Class", DoNotGenerateAcw = true)]
+	public sealed unsafe class Class : Object
+	{
+		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Class", typeof (Class));
+		internal Class (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public static Class ForName (string className)
+		{
+			var args = stackalloc JniArgumentValue [1];
+			args [0] = new JniArgumentValue (JNIEnv.NewString (className));
+			return GetObject<Class> (_members.StaticMethods.InvokeObjectMethod ("forName.(Ljava/lang/String;)Ljava/lang/Class;", args).Handle, JniHandleOwnership.TransferLocalRef)!;
+		}
+	}
+
 	[Register ("java/lang/Long", DoNotGenerateAcw = true)]
 	public sealed class Long : Object
 	{

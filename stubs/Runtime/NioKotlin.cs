@@ -12,7 +12,15 @@ namespace Java.Nio
 	[Register ("java/nio/ByteBuffer", DoNotGenerateAcw = true)]
 	public class ByteBuffer : Java.Lang.Object
 	{
+		static readonly JniPeerMembers _members = new XAPeerMembers ("java/nio/ByteBuffer", typeof (ByteBuffer));
 		protected ByteBuffer (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public static unsafe ByteBuffer? Wrap (byte[] array)
+		{
+			var args = stackalloc JniArgumentValue [1];
+			args [0] = new JniArgumentValue (JNIEnv.NewArray (array));
+			return GetObject<ByteBuffer> (_members.StaticMethods.InvokeObjectMethod ("wrap.([B)Ljava/nio/ByteBuffer;", args).Handle, JniHandleOwnership.TransferLocalRef);
+		}
 	}
 }
 
@@ -21,7 +29,15 @@ namespace Java.Nio.Charset
 	[Register ("java/nio/charset/Charset", DoNotGenerateAcw = true)]
 	public class Charset : Java.Lang.Object
 	{
+		static readonly JniPeerMembers _members = new XAPeerMembers ("java/nio/charset/Charset", typeof (Charset));
 		protected Charset (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public static unsafe Charset? ForName (string charsetName)
+		{
+			var args = stackalloc JniArgumentValue [1];
+			args [0] = new JniArgumentValue (JNIEnv.NewString (charsetName));
+			return GetObject<Charset> (_members.StaticMethods.InvokeObjectMethod ("forName.(Ljava/lang/String;)Ljava/nio/charset/Charset;", args).Handle, JniHandleOwnership.TransferLocalRef);
+		}
 	}
 }
 
@@ -42,6 +58,20 @@ namespace Java.Nio.FileNio
 	public abstract class FileSystem : Java.Lang.Object
 	{
 		protected FileSystem (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+
+	[Register ("java/nio/file/FileSystem", DoNotGenerateAcw = true)]
+	internal sealed class FileSystemInvoker : FileSystem
+	{
+		FileSystemInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+
+	public static unsafe class FileSystems
+	{
+		static readonly JniPeerMembers _members = new XAPeerMembers ("java/nio/file/FileSystems", typeof (FileSystems));
+
+		public static FileSystem Default =>
+			Java.Lang.Object.GetObject<FileSystem> (_members.StaticMethods.InvokeObjectMethod ("getDefault.()Ljava/nio/file/FileSystem;", null).Handle, JniHandleOwnership.TransferLocalRef)!;
 	}
 }
 
@@ -69,6 +99,21 @@ namespace Kotlin.Jvm.Functions
 	{
 		[Register ("invoke", "(Ljava/lang/Object;)Ljava/lang/Object;", "GetInvoke_Ljava_lang_Object_Handler:Kotlin.Jvm.Functions.IFunction1Invoker, Stubs")]
 		Java.Lang.Object? Invoke (Java.Lang.Object? p0);
+	}
+}
+
+namespace Kotlin.Jvm
+{
+	public static unsafe class JvmClassMappingKt
+	{
+		static readonly JniPeerMembers _members = new XAPeerMembers ("kotlin/jvm/JvmClassMappingKt", typeof (JvmClassMappingKt));
+
+		public static Kotlin.Reflect.IKClass GetKotlinClass (Java.Lang.Class jClass)
+		{
+			var args = stackalloc JniArgumentValue [1];
+			args [0] = new JniArgumentValue (jClass.Handle);
+			return Java.Lang.Object.GetObject<Kotlin.Reflect.IKClass> (_members.StaticMethods.InvokeObjectMethod ("getKotlinClass.(Ljava/lang/Class;)Lkotlin/reflect/KClass;", args).Handle, JniHandleOwnership.TransferLocalRef)!;
+		}
 	}
 }
 
