@@ -1,6 +1,7 @@
 // Shows the bindings' jobs on the paths and files under the directory given as the argument.
 using System;
 using System.Linq;
+using Android.Runtime;
 using Square.OkIO;
 
 var dir = args.Length > 0 ? args [0] : ".";
@@ -37,7 +38,7 @@ fs.CreateDirectory (tree.Resolve ("other"), false);
 System.IO.File.WriteAllText (tree.Resolve ("sub/a.txt").ToString (), "hello");
 fs.CreateSymlink (tree.Resolve ("link"), Path.Get ("sub"));
 Console.WriteLine ($"temporary directory: {FileSystem.SystemTemporaryDirectory}  Exists(tree): {fs.Exists (tree)}");
-Console.WriteLine ($"List: [{string.Join (", ", fs.List (tree))}]  ListOrNull(missing): {fs.ListOrNull (tree.Resolve ("missing"))?.Count.ToString () ?? "null"}");
+Console.WriteLine ($"List: [{string.Join (", ", fs.List (tree)!)}]  ListOrNull(missing): {fs.ListOrNull (tree.Resolve ("missing"))?.Count.ToString () ?? "null"}");
 Console.WriteLine ($"ListRecursively: [{string.Join (", ", Items (fs.ListRecursively (tree)))}]");
 Console.WriteLine ($"ListRecursively following symlinks: [{string.Join (", ", Items (fs.ListRecursively (tree, true)))}]");
 foreach (var name in new [] { "sub/a.txt", "sub", "link" }) {
@@ -66,6 +67,50 @@ fs.Delete (tree.Resolve ("other/c.txt"), true);
 fs.Delete (tree.Resolve ("missing"));
 fs.DeleteRecursively (tree, true);
 Console.WriteLine ($"after DeleteRecursively: Exists(tree)={fs.Exists (tree)}");
+
+// Streams: a buffer written through IBufferedSink, sent to a file, appended to, and read back.
+var buffer = new OkBuffer ();
+var sink = buffer.JavaCast<IBufferedSink> ();
+sink.WriteUtf8 ("hi ")!.WriteIntLe (1)!.WriteInt (1)!.WriteShortLe (2)!.WriteLong (3)!.WriteByte ('!');
+sink.WriteDecimalLong (-42)!.WriteHexadecimalUnsignedLong (255)!.WriteUtf8CodePoint (0x263A)!.WriteUtf8 ("[slice]", 1, 6);
+sink.WriteString ("é", Java.Nio.Charset.Charset.ForName ("ISO-8859-1"))!.Write (ByteString.EncodeUtf8 ("bytes"), 0, 2)!.Write (new byte [] { 0xAB, 0xCD });
+sink.Write (Java.Nio.ByteBuffer.Wrap (new byte [] { 0xEF }));
+using (var stream = sink.OutputStream!)
+	stream.Write (new byte [] { 0x0A }, 0, 1);
+Console.WriteLine ($"buffer: Size={buffer.Size} IsOpen={sink.IsOpen} Timeout={sink.Timeout ()} Buffer is the same={sink.GetBuffer ()!.Size == buffer.Size}");
+var file = tree.Resolve ("bytes.bin");
+fs.CreateDirectories (tree);
+var fileSink = fs.Sink (file);
+fileSink.Write (buffer, buffer.Size);
+fileSink.Flush ();
+fileSink.Close ();
+var appending = fs.AppendingSink (file, true);
+var more = new OkBuffer ();
+more.JavaCast<IBufferedSink> ().WriteUtf8 ("+more");
+appending.Write (more, more.Size);
+appending.Close ();
+var onDisk = System.IO.File.ReadAllBytes (file.ToString ());
+Console.WriteLine ($"on disk ({onDisk.Length} bytes): {Convert.ToHexString (onDisk)}");
+var source = fs.Source (file);
+var readBack = new OkBuffer ();
+long total = 0;
+for (long n; (n = source.Read (readBack, 8)) != -1;)
+	total += n;
+source.Close ();
+Console.WriteLine ($"Source read {total} bytes; they start with \"{readBack.ReadUtf8 ().Substring (0, 3)}\"");
+var handle = fs.OpenReadOnly (file)!;
+var head = new byte [7];
+Console.WriteLine ($"FileHandle: Size={handle.Size ()} Read(0,7)={handle.Read (0, head, 0, 7)} bytes {Convert.ToHexString (head)} Read past end={handle.Read (handle.Size (), head, 0, 1)}");
+Show ("FileHandle.Write on a read-only handle", () => handle.Write (0, head, 0, 1));
+handle.Close ();
+var rw = fs.OpenReadWrite (file, false, true);
+rw.Write (0, new byte [] { (byte) 'H' }, 0, 1);
+rw.Flush ();
+rw.Close ();
+Console.WriteLine ($"after FileHandle.Write: starts with \"{System.IO.File.ReadAllText (file.ToString ()).Substring (0, 3)}\"");
+Show ("AppendingSink(missing, mustExist: true)", () => fs.AppendingSink (tree.Resolve ("missing"), true));
+Show ("Sink(existing, mustCreate: true)", () => fs.Sink (file, true));
+fs.DeleteRecursively (tree);
 
 static System.Collections.Generic.IEnumerable<object?> Items (Kotlin.Sequences.ISequence sequence)
 {

@@ -68,7 +68,7 @@ namespace JavaSide
 		public void DeleteRecursively (JPath path, bool mustExist)
 		{
 			if (MetadataOrNull (path) is { IsDirectory: true })
-				foreach (JPath child in (List<object?>) V ("list.(Lokio/Path;)Ljava/util/List;", path)!)
+				foreach (var child in ((List<object?>) V ("list.(Lokio/Path;)Ljava/util/List;", path)!).Cast<JPath> ())
 					V ("deleteRecursively.(Lokio/Path;Z)V", child, false);
 			V ("delete.(Lokio/Path;Z)V", path, mustExist);
 		}
@@ -103,7 +103,7 @@ namespace JavaSide
 		IEnumerable<object?> Walk (JPath dir, bool followSymlinks, List<JPath> stack)
 		{
 			stack.Add (dir);
-			foreach (JPath child in (List<object?>) V ("list.(Lokio/Path;)Ljava/util/List;", dir)!) {
+			foreach (var child in ((List<object?>) V ("list.(Lokio/Path;)Ljava/util/List;", dir)!).Cast<JPath> ()) {
 				yield return child;
 				var md = MetadataOrNull (child);
 				if (md?.SymlinkTarget != null && followSymlinks) {

@@ -144,6 +144,10 @@ namespace JavaSide
 			["java/lang/NoSuchMethodError"] = "java/lang/Throwable",
 			["java/io/IOException"] = "java/lang/Exception",
 			["java/io/FileNotFoundException"] = "java/io/IOException",
+			["java/io/EOFException"] = "java/io/IOException",
+			["java/lang/ArrayIndexOutOfBoundsException"] = "java/lang/IndexOutOfBoundsException",
+			["java/util/NoSuchElementException"] = "java/lang/RuntimeException",
+			["java/nio/charset/UnsupportedCharsetException"] = "java/lang/IllegalArgumentException",
 		};
 
 		/// <summary>The handle of a Java-side object; the same object always has the same handle.</summary>
