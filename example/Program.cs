@@ -112,6 +112,29 @@ Show ("AppendingSink(missing, mustExist: true)", () => fs.AppendingSink (tree.Re
 Show ("Sink(existing, mustCreate: true)", () => fs.Sink (file, true));
 fs.DeleteRecursively (tree);
 
+// A C# subclass of FileSystem, used through the Java side's own logic, which calls back into it.
+var logging = new LoggingFileSystem ();
+logging.CreateDirectories (tree.Resolve ("made/by/java"));
+System.IO.File.WriteAllText (tree.Resolve ("made/a.txt").ToString (), "via C#");
+logging.Copy (tree.Resolve ("made/a.txt"), tree.Resolve ("made/b.txt"));
+Console.WriteLine ($"subclass: Exists(made/b.txt)={logging.Exists (tree.Resolve ("made/b.txt"))} holding \"{System.IO.File.ReadAllText (tree.Resolve ("made/b.txt").ToString ())}\"  Metadata(made).IsDirectory={logging.Metadata (tree.Resolve ("made")).IsDirectory}");
+Console.WriteLine ($"subclass ListRecursively: [{string.Join (", ", Items (logging.ListRecursively (tree.Resolve ("made"))))}]");
+logging.Sink (tree.Resolve ("made/c.txt")).Close ();
+logging.OpenReadWrite (tree.Resolve ("made/c.txt")).Close ();
+logging.AppendingSink (tree.Resolve ("made/c.txt")).Close ();
+logging.CreateDirectory (tree.Resolve ("made/d"));
+logging.Delete (tree.Resolve ("made/c.txt"));
+logging.DeleteRecursively (tree);
+Console.WriteLine ($"subclass DeleteRecursively: Exists(tree)={fs.Exists (tree)}");
+Console.WriteLine ($"calls on the C# overrides (copy from C#, the others from the Java side's logic): {string.Join (", ", logging.Calls.GroupBy (c => c).Select (g => $"{g.Key} x{g.Count ()}"))}");
+
+// TypedOptions: values with their ByteString encodings from a C# function.
+var typed = TypedOptions.Of (new JavaList (new [] { "red", "green", "blue" }), new Encoder ());
+Console.WriteLine ($"TypedOptions.Of: size {typed.GetSize ()}, Count {typed.Count}: {string.Join (", ", Enumerable.Range (0, typed.GetSize ()).Select (i => typed.Get (i)))}");
+var direct = new TypedOptions (new [] { "x", "y" }, Options.Of (ByteString.EncodeUtf8 ("x"), ByteString.EncodeUtf8 ("y")));
+Console.WriteLine ($"new TypedOptions(list, Options.Of(...)): [{string.Join (", ", direct)}]  Companion.Of: [{string.Join (", ", TypedOptions.Companion.Of (new JavaList (new [] { "z" }), new Encoder ()))}]");
+Show ($"TypedOptions.Get({typed.GetSize ()})", () => typed.Get (typed.GetSize ()));
+
 static System.Collections.Generic.IEnumerable<object?> Items (Kotlin.Sequences.ISequence sequence)
 {
 	for (var it = sequence.Iterator (); it.HasNext ();)
@@ -126,4 +149,37 @@ static void Show (string what, Action action)
 	} catch (Java.Lang.Throwable e) {
 		Console.WriteLine ($"{what}: {e.GetType ().Name}: {e.Message}");
 	}
+}
+
+/// <summary>Forwards every member to FileSystem.System and records each call.</summary>
+sealed class LoggingFileSystem : FileSystem
+{
+	public LoggingFileSystem () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
+	public readonly System.Collections.Generic.List<string> Calls = new ();
+	static FileSystem Disk => FileSystem.System;
+	T Log<T> (string name, T result) { Calls.Add (name); return result; }
+	void Log (string name) => Calls.Add (name);
+
+	public override ISink AppendingSink (Path? file, bool mustExist) => Log ("appendingSink", Disk.AppendingSink (file, mustExist));
+	public override void AtomicMove (Path? source, Path? target) { Log ("atomicMove"); Disk.AtomicMove (source, target); }
+	public override Path? Canonicalize (Path? path) => Log ("canonicalize", Disk.Canonicalize (path));
+	public override void CreateDirectory (Path? dir, bool mustCreate) { Log ("createDirectory"); Disk.CreateDirectory (dir, mustCreate); }
+	public override void CreateSymlink (Path? source, Path? target) { Log ("createSymlink"); Disk.CreateSymlink (source, target); }
+	public override void Delete (Path? path, bool mustExist) { Log ("delete"); Disk.Delete (path, mustExist); }
+	public override System.Collections.Generic.IList<Path>? List (Path? dir) => Log ("list", Disk.List (dir));
+	public override System.Collections.Generic.IList<Path>? ListOrNull (Path? dir) => Log ("listOrNull", Disk.ListOrNull (dir));
+	public override FileMetadata? MetadataOrNull (Path? path) => Log ("metadataOrNull", Disk.MetadataOrNull (path));
+	public override FileHandle? OpenReadOnly (Path? file) => Log ("openReadOnly", Disk.OpenReadOnly (file));
+	public override FileHandle OpenReadWrite (Path? file, bool mustCreate, bool mustExist) => Log ("openReadWrite", Disk.OpenReadWrite (file, mustCreate, mustExist));
+	public override ISink Sink (Path? file, bool mustCreate) => Log ("sink", Disk.Sink (file, mustCreate));
+	public override ISource Source (Path? file) => Log ("source", Disk.Source (file));
+	public override void Copy (Path? source, Path? target) { Log ("copy"); base.Copy (source, target); }
+	public override void DeleteRecursively (Path? fileOrDirectory, bool mustExist) { Log ("deleteRecursively"); base.DeleteRecursively (fileOrDirectory, mustExist); }
+	public override Kotlin.Sequences.ISequence ListRecursively (Path? dir, bool followSymlinks) => Log ("listRecursively", base.ListRecursively (dir, followSymlinks));
+}
+
+/// <summary>The UTF-8 ByteString of a value's text, for TypedOptions.</summary>
+sealed class Encoder : Java.Lang.Object, Kotlin.Jvm.Functions.IFunction1
+{
+	public Java.Lang.Object? Invoke (Java.Lang.Object? value) => ByteString.EncodeUtf8 (value!.ToString ());
 }

@@ -30,7 +30,15 @@ namespace JavaSide
 	/// <summary>Base of Java-side library objects. toString, equals and hashCode are the .NET ones.</summary>
 	public abstract class JObject
 	{
-		public virtual JavaClass Class => Vm.FindClass (GetType ().GetCustomAttribute<JavaClassAttribute> (true)!.Name);
+		public virtual JavaClass Class => PeerClass ?? Vm.FindClass (GetType ().GetCustomAttribute<JavaClassAttribute> (true)!.Name);
+
+		/// <summary>The class of a managed subclass's peer, which stands in for its superclass's object.</summary>
+		public JavaClass? PeerClass { get; set; }
+	}
+
+	/// <summary>The peer of a managed object whose Java superclass is java.lang.Object.</summary>
+	public sealed class JPeer : JObject
+	{
 	}
 
 	/// <summary>A Java throwable. It is raised on the Java side as a JavaException.</summary>
@@ -232,6 +240,15 @@ namespace JavaSide
 				classes [name] = c;
 				return c;
 			}
+		}
+
+		/// <summary>A new Java-side object of the C# type behind a Java class, to be a peer's base.</summary>
+		public static JObject NewPeerObject (string superName)
+		{
+			lock (gate)
+				return Backing ().TryGetValue (superName, out var t) && !t.IsAbstract
+					? (JObject) Activator.CreateInstance (t, true)!
+					: new JPeer ();
 		}
 
 		/// <summary>Adds a class made at run time, such as the peer class of a managed subclass.</summary>

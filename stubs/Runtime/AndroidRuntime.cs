@@ -95,8 +95,78 @@ namespace Android.Runtime
 				return wrappers.TryGetValue (handle, out var w) ? w : null;
 		}
 
-		/// <summary>Makes the Java-side peer of a managed subclass of a bound class.</summary>
-		internal static IntPtr NewPeer (IJavaObject managed) => throw new NotSupportedException (managed.GetType ().FullName);
+		static readonly Dictionary<Type, JavaClass> peerClasses = new ();
+
+		/// <summary>
+		/// Makes the Java-side peer of a managed subclass: an object of the Java superclass whose
+		/// class binds each member that the subclass overrides or implements to the handler that
+		/// its Register attribute names, as the runtime registers native methods.
+		/// </summary>
+		internal static IntPtr NewPeer (IJavaObject managed)
+		{
+			var type = managed.GetType ();
+			JavaClass? cls;
+			lock (peerClasses)
+				if (!peerClasses.TryGetValue (type, out cls))
+					peerClasses [type] = cls = DefinePeerClass (type);
+			var peer = Vm.NewPeerObject (cls.SuperName!);
+			peer.PeerClass = cls;
+			return Vm.Handle (peer);
+		}
+
+		static JavaClass DefinePeerClass (Type type)
+		{
+			var bound = type.BaseType!;
+			while (!IsBindingType (bound))
+				bound = bound.BaseType!;
+			var interfaces = type.GetInterfaces ().Where (IsBindingType).ToList ();
+			var cls = new JavaClass ("managed/" + type.FullName!.Replace ('.', '/'), bound.GetCustomAttribute<RegisterAttribute> (false)!.Name,
+				interfaces.Select (i => i.GetCustomAttribute<RegisterAttribute> (false)!.Name));
+			const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+			var members = interfaces.SelectMany (i => i.GetMethods ()).Select (m => (m, true)).ToList ();
+			for (var b = bound; b != null; b = b.BaseType)
+				members.AddRange (b.GetMethods (all | BindingFlags.DeclaredOnly).Where (m => m.IsVirtual).Select (m => (m, false)));
+			foreach (var (m, fromInterface) in members) {
+				var r = m.GetCustomAttribute<RegisterAttribute> ();
+				if (r?.Signature == null || string.IsNullOrEmpty (r.Connector) || cls.Methods.ContainsKey (r.Name + "." + r.Signature))
+					continue;
+				if (!fromInterface && !m.IsAbstract && m.GetBaseDefinition () is var d && type.GetMethods (all).All (o => o.GetBaseDefinition () != d || o.DeclaringType == m.DeclaringType))
+					continue;
+				var parts = r.Connector.Split (':', 2);
+				var owner = parts.Length > 1 ? Type.GetType (parts [1], true)! : m.DeclaringType!;
+				var handler = (Delegate) owner.GetMethod (parts [0], BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static)!.Invoke (null, null)!;
+				cls.Methods [r.Name + "." + r.Signature] = new NativeMethod (handler);
+			}
+			Vm.DefineClass (cls);
+			return cls;
+		}
+
+		/// <summary>A Java member bound to a managed n_ handler, called with JNI values.</summary>
+		sealed class NativeMethod : JavaMethod
+		{
+			readonly Delegate handler;
+			public NativeMethod (Delegate handler) { this.handler = handler; }
+
+			public override object? Invoke (object? target, object?[] args)
+			{
+				var ps = handler.Method.GetParameters ();
+				var values = new object?[args.Length + 2];
+				values [0] = IntPtr.Zero;
+				values [1] = Vm.Handle (target);
+				for (int i = 0; i < args.Length; i++)
+					values [i + 2] = ps [i + 2].ParameterType == typeof (IntPtr) ? Vm.Handle (args [i]) : args [i];
+				object? result;
+				try {
+					result = handler.DynamicInvoke (values);
+				} catch (TargetInvocationException e) when (e.InnerException is Java.Lang.Throwable t) {
+					throw new JavaException ((JThrowable) Vm.Resolve (t.Handle)!);
+				} catch (TargetInvocationException e) when (e.InnerException != null) {
+					System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture (e.InnerException).Throw ();
+					throw;
+				}
+				return result is IntPtr h ? Vm.Resolve (h) : result;
+			}
+		}
 
 		/// <summary>True for a type that binds a Java class, false for a managed subclass of one.</summary>
 		public static bool IsBindingType (Type t) => t.GetCustomAttribute<RegisterAttribute> (false) is { } a && (a.DoNotGenerateAcw || t.IsInterface);

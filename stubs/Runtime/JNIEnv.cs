@@ -61,9 +61,12 @@ namespace Android.Runtime
 	}
 
 	/// <summary>A java.util.List seen from C#.</summary>
-	public class JavaList : Java.Lang.Object
+	public class JavaList : Java.Lang.Object, Java.Lang.IIterable
 	{
 		internal JavaList (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		/// <summary>A new java.util.List holding the items.</summary>
+		public JavaList (IEnumerable items) : base (ToLocalJniHandle (items.Cast<object?> ().ToList ()), JniHandleOwnership.TransferLocalRef) { }
 
 		internal List<object?> Items => (List<object?>) Vm.Resolve (Handle)!;
 

@@ -100,6 +100,29 @@ namespace Kotlin.Jvm.Functions
 		[Register ("invoke", "(Ljava/lang/Object;)Ljava/lang/Object;", "GetInvoke_Ljava_lang_Object_Handler:Kotlin.Jvm.Functions.IFunction1Invoker, Stubs")]
 		Java.Lang.Object? Invoke (Java.Lang.Object? p0);
 	}
+
+	[Register ("kotlin/jvm/functions/Function1", DoNotGenerateAcw = true)]
+	internal sealed unsafe class IFunction1Invoker : Java.Lang.Object, IFunction1
+	{
+		static readonly JniPeerMembers _members = new XAPeerMembers ("kotlin/jvm/functions/Function1", typeof (IFunction1Invoker));
+		static Delegate? cb_invoke;
+		IFunction1Invoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		static Delegate GetInvoke_Ljava_lang_Object_Handler () => cb_invoke ??= new Func<IntPtr, IntPtr, IntPtr, IntPtr> (n_Invoke);
+
+		static IntPtr n_Invoke (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			var __this = GetObject<IFunction1> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			return JNIEnv.ToLocalJniHandle (__this.Invoke (GetObject<Java.Lang.Object> (native_p0, JniHandleOwnership.DoNotTransfer)));
+		}
+
+		public Java.Lang.Object? Invoke (Java.Lang.Object? p0)
+		{
+			var args = stackalloc JniArgumentValue [1];
+			args [0] = new JniArgumentValue (p0?.Handle ?? IntPtr.Zero);
+			return GetObject<Java.Lang.Object> (_members.InstanceMethods.InvokeAbstractObjectMethod ("invoke.(Ljava/lang/Object;)Ljava/lang/Object;", this, args).Handle, JniHandleOwnership.TransferLocalRef);
+		}
+	}
 }
 
 namespace Kotlin.Jvm
