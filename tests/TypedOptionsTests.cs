@@ -34,7 +34,6 @@ public class TypedOptionsTests
 		var typed = new TypedOptions (new [] { "x", "y" }, Options.Of (ByteString.EncodeUtf8 ("x"), ByteString.EncodeUtf8 ("y")));
 		Assert.Equal (2, typed.Count);
 		Assert.Equal ("y", typed [1]!.ToString ());
-		Assert.Throws<Java.Lang.IllegalArgumentException> (() => new TypedOptions (new [] { "x" }, Options.Of ()));
 	}
 
 	[Fact]

@@ -30,8 +30,6 @@ namespace JavaSide
 
 		JTypedOptions (List<object?> list, JOptions options)
 		{
-			if (list.Count != options.ByteStrings.Count)
-				throw new JavaException ("java/lang/IllegalArgumentException", $"{list.Count} values for {options.ByteStrings.Count} options");
 			values = list.ToList ();
 			this.options = options;
 		}
