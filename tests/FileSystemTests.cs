@@ -96,6 +96,8 @@ public sealed class FileSystemTests : IDisposable
 		Assert.Equal (new [] { "a.txt", "b", "z" }, fs.List (dir).Select (p => p.Name ()));
 		Assert.Equal (new [] { "a.txt", "b", "b/c.txt", "z" }, Items (fs.ListRecursively (dir)).Select (p => p.Substring (dir.ToString ().Length + 1)));
 		Assert.Contains (dir.Resolve ("z/c.txt").ToString (), Items (fs.ListRecursively (dir, true)));
+		fs.CreateSymlink (dir.Resolve ("dead"), Path.Get ("nowhere"));
+		Assert.Contains (dir.Resolve ("dead").ToString (), Items (fs.ListRecursively (dir, true)));
 	}
 
 	[Fact]
@@ -104,6 +106,11 @@ public sealed class FileSystemTests : IDisposable
 		Make ("d");
 		fs.CreateSymlink (dir.Resolve ("d/up"), Path.Get (".."));
 		Assert.Throws<Java.IO.IOException> (() => Items (fs.ListRecursively (dir, true)));
+		Make ("real");
+		Make ("real/e");
+		fs.CreateSymlink (dir.Resolve ("real/e/up"), Path.Get (".."));
+		fs.CreateSymlink (dir.Resolve ("alias"), Path.Get ("real"));
+		Assert.Throws<Java.IO.IOException> (() => Items (fs.ListRecursively (dir.Resolve ("alias"), true)));
 	}
 
 	[Fact]
@@ -114,6 +121,7 @@ public sealed class FileSystemTests : IDisposable
 		Assert.True (fs.Metadata (deep).IsDirectory);
 		fs.CreateDirectories (deep, false);
 		Assert.Throws<Java.IO.IOException> (() => fs.CreateDirectories (deep, true));
+		Assert.Throws<Java.IO.IOException> (() => fs.CreateDirectories (Make ("file", "")));
 		fs.CreateDirectory (dir.Resolve ("x/w"));
 		fs.CreateDirectory (dir.Resolve ("x/w"), false);
 		Assert.Throws<Java.IO.IOException> (() => fs.CreateDirectory (dir.Resolve ("x/w"), true));

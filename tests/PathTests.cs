@@ -29,6 +29,7 @@ public class PathTests
 		Assert.Equal (".", Path.Get ("").ToString ());
 		Assert.Equal (".", Path.Get ("a").Parent ().ToString ());
 		Assert.Null (Path.Get (".").Parent ());
+		Assert.Null (Path.Get ("..").Parent ());
 	}
 
 	[Fact]

@@ -44,14 +44,14 @@ namespace JavaSide
 		[JavaMember ("createDirectories.(Lokio/Path;)V")]
 		public void CreateDirectories (JPath dir) => CreateDirectories (dir, false);
 
-		/// <summary>Creates dir and its missing parents; with mustCreate, dir must not exist yet.</summary>
+		/// <summary>Creates dir and its missing parents; dir may not be a file, and with mustCreate it must not exist yet.</summary>
 		[JavaMember ("createDirectories.(Lokio/Path;Z)V")]
 		public void CreateDirectories (JPath dir, bool mustCreate)
 		{
 			var missing = new Stack<JPath> ();
 			for (JPath? p = dir; p != null && MetadataOrNull (p) == null; p = p.Parent ())
 				missing.Push (p);
-			if (mustCreate && missing.Count == 0)
+			if (missing.Count == 0 && (mustCreate || MetadataOrNull (dir)!.IsRegularFile))
 				throw new JavaException ("java/io/IOException", dir + " already exists.");
 			foreach (var p in missing)
 				V ("createDirectory.(Lokio/Path;Z)V", p, false);
@@ -96,21 +96,22 @@ namespace JavaSide
 		[JavaMember ("listRecursively.(Lokio/Path;)Lkotlin/sequences/Sequence;")]
 		public JSequence ListRecursively (JPath dir) => (JSequence) V ("listRecursively.(Lokio/Path;Z)Lkotlin/sequences/Sequence;", dir, false)!;
 
-		/// <summary>Every path under dir, each directory before its children, found as the sequence is read.</summary>
+		/// <summary>Every path under dir, each directory before its children, found as the sequence is read; when following
+		/// symlinks, a link back to a directory on the way (compared canonically) is a cycle, and a dangling link is listed only.</summary>
 		[JavaMember ("listRecursively.(Lokio/Path;Z)Lkotlin/sequences/Sequence;")]
 		public JSequence ListRecursively (JPath dir, bool followSymlinks) => new JSequence (Walk (dir, followSymlinks, new List<JPath> ()));
 
 		IEnumerable<object?> Walk (JPath dir, bool followSymlinks, List<JPath> stack)
 		{
-			stack.Add (dir);
+			stack.Add (followSymlinks ? (JPath) V ("canonicalize.(Lokio/Path;)Lokio/Path;", dir)! : dir);
 			foreach (var child in ((List<object?>) V ("list.(Lokio/Path;)Ljava/util/List;", dir)!).Cast<JPath> ()) {
 				yield return child;
 				var md = MetadataOrNull (child);
 				if (md?.SymlinkTarget != null && followSymlinks) {
 					var target = dir.Resolve (md.SymlinkTarget);
-					if (stack.Contains (target) || (JPath?) V ("canonicalize.(Lokio/Path;)Lokio/Path;", target) is { } c && stack.Contains (c))
-						throw new JavaException ("java/io/IOException", "symlink cycle at " + child);
 					md = MetadataOrNull (target);
+					if (md != null && (stack.Contains (target) || (JPath?) V ("canonicalize.(Lokio/Path;)Lokio/Path;", target) is { } c && stack.Contains (c)))
+						throw new JavaException ("java/io/IOException", "symlink cycle at " + child);
 				}
 				if (md is { IsDirectory: true })
 					foreach (var p in Walk (child, followSymlinks, stack))

@@ -97,9 +97,9 @@ namespace JavaSide
 		[JavaMember ("nameBytes.()Lokio/ByteString;")]
 		public JByteString NameBytes () => JByteString.EncodeUtf8 (Name ());
 
-		/// <summary>The path without its last segment: null at a root and for "."; "." for a lone relative name.</summary>
+		/// <summary>The path without its last segment: null at a root, for "." and for a path ending in ".."; "." for a lone relative name.</summary>
 		[JavaMember ("parent.()Lokio/Path;")]
-		public JPath? Parent () => Segments.Count == 0 ? null : new JPath (Root, Segments.Take (Segments.Count - 1).ToList ());
+		public JPath? Parent () => Segments.Count == 0 || Segments [^1] == ".." ? null : new JPath (Root, Segments.Take (Segments.Count - 1).ToList ());
 
 		[JavaMember ("normalized.()Lokio/Path;")]
 		public JPath Normalized () => Get (Text, true);
