@@ -148,11 +148,11 @@ namespace Square.OkIO {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [8];
 				__args [0] = new JniArgumentValue (p0);
 				__args [1] = new JniArgumentValue (p1);
-				__args [2] = new JniArgumentValue ((p2 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p2).Handle);
-				__args [3] = new JniArgumentValue ((p3 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p3).Handle);
-				__args [4] = new JniArgumentValue ((p4 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p4).Handle);
-				__args [5] = new JniArgumentValue ((p5 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p5).Handle);
-				__args [6] = new JniArgumentValue ((p6 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p6).Handle);
+				__args [2] = new JniArgumentValue ((p2 == null) ? IntPtr.Zero : p2.Handle);
+				__args [3] = new JniArgumentValue ((p3 == null) ? IntPtr.Zero : p3.Handle);
+				__args [4] = new JniArgumentValue ((p4 == null) ? IntPtr.Zero : p4.Handle);
+				__args [5] = new JniArgumentValue ((p5 == null) ? IntPtr.Zero : p5.Handle);
+				__args [6] = new JniArgumentValue ((p6 == null) ? IntPtr.Zero : p6.Handle);
 				__args [7] = new JniArgumentValue (native_p7);
 				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Square.OkIO.FileMetadata> (__rm.Handle, JniHandleOwnership.TransferLocalRef);

@@ -123,9 +123,8 @@ namespace Square.OkIO {
 				// The argument buffer lives on the stack only for this call, and its length
 				// matches the descriptor's parameter count, one here.
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				// A null path is sent as a zero handle, which Java receives as null. The cast to
-				// Java.Lang.Object is how the wrapper's Handle is reached.
-				__args [0] = new JniArgumentValue (file == null ? IntPtr.Zero : ((global::Java.Lang.Object) file).Handle);
+				// A null path is sent as a zero handle, which Java receives as null.
+				__args [0] = new JniArgumentValue (file == null ? IntPtr.Zero : file.Handle);
 				// Nonvirtual call, so the Java class's own implementation runs even when this
 				// object is a C# subclass. This overload therefore cannot be replaced in C#.
 				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
@@ -258,8 +257,8 @@ namespace Square.OkIO {
 				// Two slots, matching the two okio/Path parameters in the descriptor, in the same
 				// order.
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue (source == null ? IntPtr.Zero : ((global::Java.Lang.Object) source).Handle);
-				__args [1] = new JniArgumentValue (target == null ? IntPtr.Zero : ((global::Java.Lang.Object) target).Handle);
+				__args [0] = new JniArgumentValue (source == null ? IntPtr.Zero : source.Handle);
+				__args [1] = new JniArgumentValue (target == null ? IntPtr.Zero : target.Handle);
 				// Virtual invocation, unlike the nonvirtual calls elsewhere, so an override of
 				// copy further down the Java class tree is honored.
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
@@ -279,7 +278,7 @@ namespace Square.OkIO {
 			const string __id = "createDirectories.(Lokio/Path;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (dir == null ? IntPtr.Zero : ((global::Java.Lang.Object) dir).Handle);
+				__args [0] = new JniArgumentValue (dir == null ? IntPtr.Zero : dir.Handle);
 				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
 			} finally {
 				global::System.GC.KeepAlive (dir);
@@ -292,7 +291,7 @@ namespace Square.OkIO {
 			const string __id = "createDirectories.(Lokio/Path;Z)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue (dir == null ? IntPtr.Zero : ((global::Java.Lang.Object) dir).Handle);
+				__args [0] = new JniArgumentValue (dir == null ? IntPtr.Zero : dir.Handle);
 				// The flag crosses as a JNI boolean; no other conversion is applied.
 				__args [1] = new JniArgumentValue (mustCreate);
 				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
@@ -311,7 +310,7 @@ namespace Square.OkIO {
 			const string __id = "createDirectory.(Lokio/Path;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (dir == null ? IntPtr.Zero : ((global::Java.Lang.Object) dir).Handle);
+				__args [0] = new JniArgumentValue (dir == null ? IntPtr.Zero : dir.Handle);
 				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
 			} finally {
 				global::System.GC.KeepAlive (dir);
@@ -377,7 +376,7 @@ namespace Square.OkIO {
 			const string __id = "delete.(Lokio/Path;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (path == null ? IntPtr.Zero : ((global::Java.Lang.Object) path).Handle);
+				__args [0] = new JniArgumentValue (path == null ? IntPtr.Zero : path.Handle);
 				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
 			} finally {
 				global::System.GC.KeepAlive (path);
@@ -417,7 +416,7 @@ namespace Square.OkIO {
 			const string __id = "deleteRecursively.(Lokio/Path;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (fileOrDirectory == null ? IntPtr.Zero : ((global::Java.Lang.Object) fileOrDirectory).Handle);
+				__args [0] = new JniArgumentValue (fileOrDirectory == null ? IntPtr.Zero : fileOrDirectory.Handle);
 				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
 			} finally {
 				global::System.GC.KeepAlive (fileOrDirectory);
@@ -454,7 +453,7 @@ namespace Square.OkIO {
 			const string __id = "deleteRecursively.(Lokio/Path;Z)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue (fileOrDirectory == null ? IntPtr.Zero : ((global::Java.Lang.Object) fileOrDirectory).Handle);
+				__args [0] = new JniArgumentValue (fileOrDirectory == null ? IntPtr.Zero : fileOrDirectory.Handle);
 				__args [1] = new JniArgumentValue (mustExist);
 				// Virtual invocation, matching the virtual C# member.
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
@@ -472,7 +471,7 @@ namespace Square.OkIO {
 			const string __id = "exists.(Lokio/Path;)Z";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (path == null ? IntPtr.Zero : ((global::Java.Lang.Object) path).Handle);
+				__args [0] = new JniArgumentValue (path == null ? IntPtr.Zero : path.Handle);
 				return _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, __args);
 			} finally {
 				global::System.GC.KeepAlive (path);
@@ -489,7 +488,7 @@ namespace Square.OkIO {
 			const string __id = "get.(Ljava/nio/file/FileSystem;)Lokio/FileSystem;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (fileSystem == null ? IntPtr.Zero : ((global::Java.Lang.Object) fileSystem).Handle);
+				__args [0] = new JniArgumentValue (fileSystem == null ? IntPtr.Zero : fileSystem.Handle);
 				// StaticMethods resolves against the class itself, so no instance handle is
 				// passed.
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
@@ -574,7 +573,7 @@ namespace Square.OkIO {
 			const string __id = "listRecursively.(Lokio/Path;)Lkotlin/sequences/Sequence;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (dir == null ? IntPtr.Zero : ((global::Java.Lang.Object) dir).Handle);
+				__args [0] = new JniArgumentValue (dir == null ? IntPtr.Zero : dir.Handle);
 				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Kotlin.Sequences.ISequence> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -592,7 +591,7 @@ namespace Square.OkIO {
 			const string __id = "listRecursively.(Lokio/Path;Z)Lkotlin/sequences/Sequence;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue (dir == null ? IntPtr.Zero : ((global::Java.Lang.Object) dir).Handle);
+				__args [0] = new JniArgumentValue (dir == null ? IntPtr.Zero : dir.Handle);
 				__args [1] = new JniArgumentValue (followSymlinks);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				// The result is wrapped without the ! used in most other wrappers.
@@ -612,7 +611,7 @@ namespace Square.OkIO {
 			const string __id = "metadata.(Lokio/Path;)Lokio/FileMetadata;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (path == null ? IntPtr.Zero : ((global::Java.Lang.Object) path).Handle);
+				__args [0] = new JniArgumentValue (path == null ? IntPtr.Zero : path.Handle);
 				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Square.OkIO.FileMetadata> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 			} finally {
@@ -671,7 +670,7 @@ namespace Square.OkIO {
 			const string __id = "openReadWrite.(Lokio/Path;)Lokio/FileHandle;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (file == null ? IntPtr.Zero : ((global::Java.Lang.Object) file).Handle);
+				__args [0] = new JniArgumentValue (file == null ? IntPtr.Zero : file.Handle);
 				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Square.OkIO.FileHandle> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 			} finally {
@@ -712,7 +711,7 @@ namespace Square.OkIO {
 			const string __id = "sink.(Lokio/Path;)Lokio/Sink;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (file == null ? IntPtr.Zero : ((global::Java.Lang.Object) file).Handle);
+				__args [0] = new JniArgumentValue (file == null ? IntPtr.Zero : file.Handle);
 				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Square.OkIO.ISink> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 			} finally {
@@ -804,7 +803,7 @@ namespace Square.OkIO {
 				const string __id = "get.(Ljava/nio/file/FileSystem;)Lokio/FileSystem;";
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					__args [0] = new JniArgumentValue (fileSystem == null ? IntPtr.Zero : ((global::Java.Lang.Object) fileSystem).Handle);
+					__args [0] = new JniArgumentValue (fileSystem == null ? IntPtr.Zero : fileSystem.Handle);
 					// Instance call on the companion object, unlike the outer static Get. The !
 					// asserts a non-null result without checking it.
 					var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);

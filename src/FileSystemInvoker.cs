@@ -28,7 +28,7 @@ namespace Square.OkIO {
 			const string __id = "appendingSink.(Lokio/Path;Z)Lokio/Sink;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue (file == null ? IntPtr.Zero : ((global::Java.Lang.Object) file).Handle);
+				__args [0] = new JniArgumentValue (file == null ? IntPtr.Zero : file.Handle);
 				__args [1] = new JniArgumentValue (mustExist);
 				var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Square.OkIO.ISink> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
@@ -43,8 +43,8 @@ namespace Square.OkIO {
 			const string __id = "atomicMove.(Lokio/Path;Lokio/Path;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue (source == null ? IntPtr.Zero : ((global::Java.Lang.Object) source).Handle);
-				__args [1] = new JniArgumentValue (target == null ? IntPtr.Zero : ((global::Java.Lang.Object) target).Handle);
+				__args [0] = new JniArgumentValue (source == null ? IntPtr.Zero : source.Handle);
+				__args [1] = new JniArgumentValue (target == null ? IntPtr.Zero : target.Handle);
 				_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, __args);
 			} finally {
 				global::System.GC.KeepAlive (source);
@@ -58,7 +58,7 @@ namespace Square.OkIO {
 			const string __id = "canonicalize.(Lokio/Path;)Lokio/Path;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (path == null ? IntPtr.Zero : ((global::Java.Lang.Object) path).Handle);
+				__args [0] = new JniArgumentValue (path == null ? IntPtr.Zero : path.Handle);
 				var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Square.OkIO.Path> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -72,7 +72,7 @@ namespace Square.OkIO {
 			const string __id = "createDirectory.(Lokio/Path;Z)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue (dir == null ? IntPtr.Zero : ((global::Java.Lang.Object) dir).Handle);
+				__args [0] = new JniArgumentValue (dir == null ? IntPtr.Zero : dir.Handle);
 				__args [1] = new JniArgumentValue (mustCreate);
 				_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, __args);
 			} finally {
@@ -86,8 +86,8 @@ namespace Square.OkIO {
 			const string __id = "createSymlink.(Lokio/Path;Lokio/Path;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue (source == null ? IntPtr.Zero : ((global::Java.Lang.Object) source).Handle);
-				__args [1] = new JniArgumentValue (target == null ? IntPtr.Zero : ((global::Java.Lang.Object) target).Handle);
+				__args [0] = new JniArgumentValue (source == null ? IntPtr.Zero : source.Handle);
+				__args [1] = new JniArgumentValue (target == null ? IntPtr.Zero : target.Handle);
 				_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, __args);
 			} finally {
 				global::System.GC.KeepAlive (source);
@@ -101,7 +101,7 @@ namespace Square.OkIO {
 			const string __id = "delete.(Lokio/Path;Z)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue (path == null ? IntPtr.Zero : ((global::Java.Lang.Object) path).Handle);
+				__args [0] = new JniArgumentValue (path == null ? IntPtr.Zero : path.Handle);
 				__args [1] = new JniArgumentValue (mustExist);
 				_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, __args);
 			} finally {
@@ -115,7 +115,7 @@ namespace Square.OkIO {
 			const string __id = "list.(Lokio/Path;)Ljava/util/List;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (dir == null ? IntPtr.Zero : ((global::Java.Lang.Object) dir).Handle);
+				__args [0] = new JniArgumentValue (dir == null ? IntPtr.Zero : dir.Handle);
 				var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 				return global::Android.Runtime.JavaList<global::Square.OkIO.Path>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -129,7 +129,7 @@ namespace Square.OkIO {
 			const string __id = "listOrNull.(Lokio/Path;)Ljava/util/List;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (dir == null ? IntPtr.Zero : ((global::Java.Lang.Object) dir).Handle);
+				__args [0] = new JniArgumentValue (dir == null ? IntPtr.Zero : dir.Handle);
 				var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 				return global::Android.Runtime.JavaList<global::Square.OkIO.Path>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -143,7 +143,7 @@ namespace Square.OkIO {
 			const string __id = "metadataOrNull.(Lokio/Path;)Lokio/FileMetadata;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (path == null ? IntPtr.Zero : ((global::Java.Lang.Object) path).Handle);
+				__args [0] = new JniArgumentValue (path == null ? IntPtr.Zero : path.Handle);
 				var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Square.OkIO.FileMetadata> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -157,7 +157,7 @@ namespace Square.OkIO {
 			const string __id = "openReadOnly.(Lokio/Path;)Lokio/FileHandle;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (file == null ? IntPtr.Zero : ((global::Java.Lang.Object) file).Handle);
+				__args [0] = new JniArgumentValue (file == null ? IntPtr.Zero : file.Handle);
 				var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Square.OkIO.FileHandle> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -171,7 +171,7 @@ namespace Square.OkIO {
 			const string __id = "openReadWrite.(Lokio/Path;ZZ)Lokio/FileHandle;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
-				__args [0] = new JniArgumentValue (file == null ? IntPtr.Zero : ((global::Java.Lang.Object) file).Handle);
+				__args [0] = new JniArgumentValue (file == null ? IntPtr.Zero : file.Handle);
 				__args [1] = new JniArgumentValue (mustCreate);
 				__args [2] = new JniArgumentValue (mustExist);
 				var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
@@ -187,7 +187,7 @@ namespace Square.OkIO {
 			const string __id = "sink.(Lokio/Path;Z)Lokio/Sink;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue (file == null ? IntPtr.Zero : ((global::Java.Lang.Object) file).Handle);
+				__args [0] = new JniArgumentValue (file == null ? IntPtr.Zero : file.Handle);
 				__args [1] = new JniArgumentValue (mustCreate);
 				var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Square.OkIO.ISink> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
@@ -202,7 +202,7 @@ namespace Square.OkIO {
 			const string __id = "source.(Lokio/Path;)Lokio/Source;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (file == null ? IntPtr.Zero : ((global::Java.Lang.Object) file).Handle);
+				__args [0] = new JniArgumentValue (file == null ? IntPtr.Zero : file.Handle);
 				var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Square.OkIO.ISource> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 			} finally {

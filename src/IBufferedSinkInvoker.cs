@@ -264,7 +264,7 @@ namespace Square.OkIO {
 			if (id_write_Lokio_ByteString_ == IntPtr.Zero)
 				id_write_Lokio_ByteString_ = JNIEnv.GetMethodID (class_ref, "write", "(Lokio/ByteString;)Lokio/BufferedSink;");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (byteString == null ? IntPtr.Zero : ((global::Java.Lang.Object) byteString).Handle);
+			__args [0] = new JValue (byteString == null ? IntPtr.Zero : byteString.Handle);
 			return Java.Lang.Object.GetObject<global::Square.OkIO.IBufferedSink> (JNIEnv.CallObjectMethod (Handle, id_write_Lokio_ByteString_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
@@ -291,7 +291,7 @@ namespace Square.OkIO {
 			if (id_write_Lokio_ByteString_II == IntPtr.Zero)
 				id_write_Lokio_ByteString_II = JNIEnv.GetMethodID (class_ref, "write", "(Lokio/ByteString;II)Lokio/BufferedSink;");
 			JValue* __args = stackalloc JValue [3];
-			__args [0] = new JValue (byteString == null ? IntPtr.Zero : ((global::Java.Lang.Object) byteString).Handle);
+			__args [0] = new JValue (byteString == null ? IntPtr.Zero : byteString.Handle);
 			__args [1] = new JValue (offset);
 			__args [2] = new JValue (byteCount);
 			return Java.Lang.Object.GetObject<global::Square.OkIO.IBufferedSink> (JNIEnv.CallObjectMethod (Handle, id_write_Lokio_ByteString_II, __args), JniHandleOwnership.TransferLocalRef);
@@ -616,7 +616,7 @@ namespace Square.OkIO {
 			__args [0] = new JValue (native_str);
 			__args [1] = new JValue (beginIndex);
 			__args [2] = new JValue (endIndex);
-			__args [3] = new JValue (charset == null ? IntPtr.Zero : ((global::Java.Lang.Object) charset).Handle);
+			__args [3] = new JValue (charset == null ? IntPtr.Zero : charset.Handle);
 			var __rm = Java.Lang.Object.GetObject<global::Square.OkIO.IBufferedSink> (JNIEnv.CallObjectMethod (Handle, id_writeString_Ljava_lang_String_IILjava_nio_charset_Charset_, __args), JniHandleOwnership.TransferLocalRef);
 			JNIEnv.DeleteLocalRef (native_str);
 			return __rm;
@@ -648,7 +648,7 @@ namespace Square.OkIO {
 			IntPtr native_str = JNIEnv.NewString (str);
 			JValue* __args = stackalloc JValue [2];
 			__args [0] = new JValue (native_str);
-			__args [1] = new JValue (charset == null ? IntPtr.Zero : ((global::Java.Lang.Object) charset).Handle);
+			__args [1] = new JValue (charset == null ? IntPtr.Zero : charset.Handle);
 			var __rm = Java.Lang.Object.GetObject<global::Square.OkIO.IBufferedSink> (JNIEnv.CallObjectMethod (Handle, id_writeString_Ljava_lang_String_Ljava_nio_charset_Charset_, __args), JniHandleOwnership.TransferLocalRef);
 			JNIEnv.DeleteLocalRef (native_str);
 			return __rm;
@@ -790,7 +790,7 @@ namespace Square.OkIO {
 			if (id_write_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
 				id_write_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "write", "(Ljava/nio/ByteBuffer;)I");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (src == null ? IntPtr.Zero : ((global::Java.Lang.Object) src).Handle);
+			__args [0] = new JValue (src == null ? IntPtr.Zero : src.Handle);
 			var __rm = JNIEnv.CallIntMethod (Handle, id_write_Ljava_nio_ByteBuffer_, __args);
 			return __rm;
 		}
@@ -867,7 +867,7 @@ namespace Square.OkIO {
 			if (id_write_Lokio_Buffer_J == IntPtr.Zero)
 				id_write_Lokio_Buffer_J = JNIEnv.GetMethodID (class_ref, "write", "(Lokio/Buffer;J)V");
 			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (source == null ? IntPtr.Zero : ((global::Java.Lang.Object) source).Handle);
+			__args [0] = new JValue (source == null ? IntPtr.Zero : source.Handle);
 			__args [1] = new JValue (byteCount);
 			JNIEnv.CallVoidMethod (Handle, id_write_Lokio_Buffer_J, __args);
 		}

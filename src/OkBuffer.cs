@@ -28,7 +28,7 @@ namespace Square.OkIO {
 		{
 			if (Handle != IntPtr.Zero)
 				return;
-			var __r = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
+			var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}

@@ -167,7 +167,7 @@ namespace Square.OkIO
                 global::Java.Interop.JniArgumentValue* __args = stackalloc Java.Interop.JniArgumentValue [1];
                 // A null argument becomes a null JNI reference (IntPtr.Zero). Otherwise the
                 // wrapper's existing handle is lent for the duration of the call.
-                __args [0] = new Java.Interop.JniArgumentValue ((other == null) ? IntPtr.Zero : ((global::Java.Lang.Object) other).Handle);
+                __args [0] = new Java.Interop.JniArgumentValue ((other == null) ? IntPtr.Zero : other.Handle);
 				return _members.InstanceMethods.InvokeAbstractInt32Method (__id, this, __args);
             } finally {
                 // Stops the GC from collecting other, and so releasing its Java reference, before
@@ -185,7 +185,7 @@ namespace Square.OkIO
             const string __id = "get.(Ljava/io/File;)Lokio/Path;";
             try {
                 global::Java.Interop.JniArgumentValue* __args = stackalloc Java.Interop.JniArgumentValue [1];
-                __args [0] = new Java.Interop.JniArgumentValue ((file == null) ? IntPtr.Zero : ((global::Java.Lang.Object) file).Handle);
+                __args [0] = new Java.Interop.JniArgumentValue ((file == null) ? IntPtr.Zero : file.Handle);
 				// InvokeObjectMethod returns a JniObjectReference whose Handle is a local
 				// reference; GetObject on the next line takes ownership of it.
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
@@ -205,7 +205,7 @@ namespace Square.OkIO
             const string __id = "get.(Ljava/io/File;Z)Lokio/Path;";
             try {
                 global::Java.Interop.JniArgumentValue* __args = stackalloc Java.Interop.JniArgumentValue [2];
-                __args [0] = new Java.Interop.JniArgumentValue ((file == null) ? IntPtr.Zero : ((global::Java.Lang.Object) file).Handle);
+                __args [0] = new Java.Interop.JniArgumentValue ((file == null) ? IntPtr.Zero : file.Handle);
                 // JniArgumentValue(bool) stores the flag as a JNI boolean for the second
                 // parameter.
                 __args [1] = new Java.Interop.JniArgumentValue (normalize);
@@ -366,7 +366,7 @@ namespace Square.OkIO
                 global::Java.Interop.JniArgumentValue* __args = stackalloc Java.Interop.JniArgumentValue [1];
                 // A null other becomes a null JNI reference; what the Java method does with it is
                 // decided on the Java side.
-                __args [0] = new Java.Interop.JniArgumentValue ((other == null) ? IntPtr.Zero : ((global::Java.Lang.Object) other).Handle);
+                __args [0] = new Java.Interop.JniArgumentValue ((other == null) ? IntPtr.Zero : other.Handle);
 				return global::Java.Lang.Object.GetObject<global::Square.OkIO.Path> (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
             } finally {
                 // Keeps other alive while its handle is in use by the Java call.
@@ -422,7 +422,7 @@ namespace Square.OkIO
             const string __id = "resolve.(Lokio/ByteString;)Lokio/Path;";
             try {
                 global::Java.Interop.JniArgumentValue* __args = stackalloc Java.Interop.JniArgumentValue [1];
-                __args [0] = new Java.Interop.JniArgumentValue ((child == null) ? IntPtr.Zero : ((global::Java.Lang.Object) child).Handle);
+                __args [0] = new Java.Interop.JniArgumentValue ((child == null) ? IntPtr.Zero : child.Handle);
 				return global::Java.Lang.Object.GetObject<global::Square.OkIO.Path> (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
             } finally {
                 // Keeps the ByteString wrapper reachable until the call has used its handle.
@@ -438,7 +438,7 @@ namespace Square.OkIO
             const string __id = "resolve.(Lokio/ByteString;Z)Lokio/Path;";
             try {
                 global::Java.Interop.JniArgumentValue* __args = stackalloc Java.Interop.JniArgumentValue [2];
-                __args [0] = new Java.Interop.JniArgumentValue ((child == null) ? IntPtr.Zero : ((global::Java.Lang.Object) child).Handle);
+                __args [0] = new Java.Interop.JniArgumentValue ((child == null) ? IntPtr.Zero : child.Handle);
                 __args [1] = new Java.Interop.JniArgumentValue (normalize);
 				return global::Java.Lang.Object.GetObject<global::Square.OkIO.Path> (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
             } finally {
@@ -456,7 +456,7 @@ namespace Square.OkIO
             const string __id = "resolve.(Lokio/Path;)Lokio/Path;";
             try {
                 global::Java.Interop.JniArgumentValue* __args = stackalloc Java.Interop.JniArgumentValue [1];
-                __args [0] = new Java.Interop.JniArgumentValue ((other == null) ? IntPtr.Zero : ((global::Java.Lang.Object) other).Handle);
+                __args [0] = new Java.Interop.JniArgumentValue ((other == null) ? IntPtr.Zero : other.Handle);
 				return global::Java.Lang.Object.GetObject<global::Square.OkIO.Path> (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
             } finally {
                 // Keeps other reachable until resolve returns.
@@ -472,7 +472,7 @@ namespace Square.OkIO
             const string __id = "resolve.(Lokio/Path;Z)Lokio/Path;";
             try {
                 global::Java.Interop.JniArgumentValue* __args = stackalloc Java.Interop.JniArgumentValue [2];
-                __args [0] = new Java.Interop.JniArgumentValue ((other == null) ? IntPtr.Zero : ((global::Java.Lang.Object) other).Handle);
+                __args [0] = new Java.Interop.JniArgumentValue ((other == null) ? IntPtr.Zero : other.Handle);
                 __args [1] = new Java.Interop.JniArgumentValue (normalize);
 				return global::Java.Lang.Object.GetObject<global::Square.OkIO.Path> (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
             } finally {
@@ -580,7 +580,7 @@ namespace Square.OkIO
 				try {
 					global::Java.Interop.JniArgumentValue* __args = stackalloc Java.Interop.JniArgumentValue [1];
 					// Null file becomes a null JNI reference; otherwise its handle is lent.
-					__args [0] = new Java.Interop.JniArgumentValue ((file == null) ? IntPtr.Zero : ((global::Java.Lang.Object) file).Handle);
+					__args [0] = new Java.Interop.JniArgumentValue ((file == null) ? IntPtr.Zero : file.Handle);
 					return global::Java.Lang.Object.GetObject<global::Square.OkIO.Path> (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 					// Keeps file reachable until the companion call finishes.
@@ -597,7 +597,7 @@ namespace Square.OkIO
 				const string __id = "get.(Ljava/io/File;Z)Lokio/Path;";
 				try {
 					global::Java.Interop.JniArgumentValue* __args = stackalloc Java.Interop.JniArgumentValue [2];
-					__args [0] = new Java.Interop.JniArgumentValue ((file == null) ? IntPtr.Zero : ((global::Java.Lang.Object) file).Handle);
+					__args [0] = new Java.Interop.JniArgumentValue ((file == null) ? IntPtr.Zero : file.Handle);
 					__args [1] = new Java.Interop.JniArgumentValue (normalize);
 					return global::Java.Lang.Object.GetObject<global::Square.OkIO.Path> (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {

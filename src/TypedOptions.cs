@@ -93,11 +93,11 @@ namespace Square.OkIO
 
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					__args [0] = new JniArgumentValue (arg0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) arg0).Handle);
+					__args [0] = new JniArgumentValue (arg0 == null ? IntPtr.Zero : arg0.Handle);
 					// The Java object is allocated first and its handle is attached to this
 					// wrapper, and only then is FinishCreateInstance called with the same
 					// signature.
-					var __r = _members.InstanceMethods.StartCreateInstance ("(Lkotlin/jvm/internal/DefaultConstructorMarker;)V", ((object) this).GetType (), __args);
+					var __r = _members.InstanceMethods.StartCreateInstance ("(Lkotlin/jvm/internal/DefaultConstructorMarker;)V", GetType (), __args);
 					SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 					_members.InstanceMethods.FinishCreateInstance ("(Lkotlin/jvm/internal/DefaultConstructorMarker;)V", this, __args);
 				} finally {
@@ -141,8 +141,8 @@ namespace Square.OkIO
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				__args [0] = new JniArgumentValue (native_arg0);
-				__args [1] = new JniArgumentValue (arg1 == null ? IntPtr.Zero : ((global::Java.Lang.Object) arg1).Handle);
-				var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/util/List;Lokio/Options;)V", ((object) this).GetType (), __args);
+				__args [1] = new JniArgumentValue (arg1 == null ? IntPtr.Zero : arg1.Handle);
+				var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/util/List;Lokio/Options;)V", GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Ljava/util/List;Lokio/Options;)V", this, __args);
 			} finally {
