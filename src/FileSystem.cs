@@ -16,7 +16,6 @@ using Java.Lang;
 using Java.Nio.FileNio;
 using Kotlin.Sequences;
 using Kotlin.Jvm.Functions;
-using Square.OkIO;
 
 namespace Square.OkIO {
 	/* This file has C# bindings for:

@@ -338,8 +338,7 @@ namespace Square.OkIO {
 		{
 			var __this = global::Java.Lang.Object.GetObject<Square.OkIO.IBufferedSink> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			var source = global::Java.Lang.Object.GetObject<Square.OkIO.ISource> (native_source, JniHandleOwnership.DoNotTransfer)!;
-			long __ret = __this.WriteAll (source);
-			return __ret;
+			return __this.WriteAll (source);
 		}
 #pragma warning restore 0169
 
@@ -350,8 +349,7 @@ namespace Square.OkIO {
 				id_writeAll_Lokio_Source_ = JNIEnv.GetMethodID (class_ref, "writeAll", "(Lokio/Source;)J");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (source == null ? IntPtr.Zero : ((global::Java.Lang.Object) source).Handle);
-			var __rm = JNIEnv.CallLongMethod (Handle, id_writeAll_Lokio_Source_, __args);
-			return __rm;
+			return JNIEnv.CallLongMethod (Handle, id_writeAll_Lokio_Source_, __args);
 		}
 
 		static Delegate? cb_writeByte_I;
@@ -779,8 +777,7 @@ namespace Square.OkIO {
 		{
 			var __this = global::Java.Lang.Object.GetObject<Square.OkIO.IBufferedSink> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			var src = global::Java.Lang.Object.GetObject<Java.Nio.ByteBuffer> (native_src, JniHandleOwnership.DoNotTransfer)!;
-			int __ret = __this.Write (src);
-			return __ret;
+			return __this.Write (src);
 		}
 #pragma warning restore 0169
 
@@ -791,8 +788,7 @@ namespace Square.OkIO {
 				id_write_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "write", "(Ljava/nio/ByteBuffer;)I");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (src == null ? IntPtr.Zero : src.Handle);
-			var __rm = JNIEnv.CallIntMethod (Handle, id_write_Ljava_nio_ByteBuffer_, __args);
-			return __rm;
+			return JNIEnv.CallIntMethod (Handle, id_write_Ljava_nio_ByteBuffer_, __args);
 		}
 
 		static Delegate? cb_isOpen;

@@ -171,8 +171,7 @@ namespace Square.OkIO
 		{
 			const string __id = "getSize.()I";
 			// The Java int size is returned directly, with no handle to wrap or release.
-			var __rm = _members.InstanceMethods.InvokeAbstractInt32Method (__id, this, null);
-			return __rm;
+			return _members.InstanceMethods.InvokeAbstractInt32Method (__id, this, null);
 		}
 
 		[global::Android.Runtime.Register ("of", "(Ljava/lang/Iterable;Lkotlin/jvm/functions/Function1;)Lokio/TypedOptions;", "")]
