@@ -23,17 +23,17 @@ namespace Square.OkIO {
 		protected ByteString (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		[global::Android.Runtime.Register ("encodeUtf8", "(Ljava/lang/String;)Lokio/ByteString;", "")]
-		public static unsafe global::Square.OkIO.ByteString EncodeUtf8 (string p0)
+		public static unsafe global::Square.OkIO.ByteString EncodeUtf8 (string text)
 		{
 			const string __id = "encodeUtf8.(Ljava/lang/String;)Lokio/ByteString;";
-			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_text = JNIEnv.NewString (text);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (native_p0);
+				__args [0] = new JniArgumentValue (native_text);
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 				return global::Java.Lang.Object.GetObject<global::Square.OkIO.ByteString> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 			} finally {
-				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_text);
 			}
 		}
 

@@ -139,48 +139,48 @@ namespace Square.OkIO {
 
 		// method copy(ZZLokio/Path;Ljava/lang/Long;Ljava/lang/Long;Ljava/lang/Long;Ljava/lang/Long;Ljava/util/Map;)Lokio/FileMetadata;
 		[global::Android.Runtime.Register ("copy", "(ZZLokio/Path;Ljava/lang/Long;Ljava/lang/Long;Ljava/lang/Long;Ljava/lang/Long;Ljava/util/Map;)Lokio/FileMetadata;", "")]
-		public unsafe global::Square.OkIO.FileMetadata Copy (bool p0, bool p1, global::Square.OkIO.Path? p2, global::Java.Lang.Long? p3, global::Java.Lang.Long? p4, global::Java.Lang.Long? p5, global::Java.Lang.Long? p6, global::System.Collections.Generic.IDictionary<global::Kotlin.Reflect.IKClass, global::Java.Lang.Object?>? p7)
+		public unsafe global::Square.OkIO.FileMetadata Copy (bool isRegularFile, bool isDirectory, global::Square.OkIO.Path? symlinkTarget, global::Java.Lang.Long? size, global::Java.Lang.Long? createdAtMillis, global::Java.Lang.Long? lastModifiedAtMillis, global::Java.Lang.Long? lastAccessedAtMillis, global::System.Collections.Generic.IDictionary<global::Kotlin.Reflect.IKClass, global::Java.Lang.Object?>? extras)
 		{
 			const string __id = "copy.(ZZLokio/Path;Ljava/lang/Long;Ljava/lang/Long;Ljava/lang/Long;Ljava/lang/Long;Ljava/util/Map;)Lokio/FileMetadata;";
 
-			var native_p7 = global::Android.Runtime.JavaDictionary<global::Kotlin.Reflect.IKClass, global::Java.Lang.Object?>.ToLocalJniHandle (p7);
+			var native_extras = global::Android.Runtime.JavaDictionary<global::Kotlin.Reflect.IKClass, global::Java.Lang.Object?>.ToLocalJniHandle (extras);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [8];
-				__args [0] = new JniArgumentValue (p0);
-				__args [1] = new JniArgumentValue (p1);
-				__args [2] = new JniArgumentValue ((p2 == null) ? IntPtr.Zero : p2.Handle);
-				__args [3] = new JniArgumentValue ((p3 == null) ? IntPtr.Zero : p3.Handle);
-				__args [4] = new JniArgumentValue ((p4 == null) ? IntPtr.Zero : p4.Handle);
-				__args [5] = new JniArgumentValue ((p5 == null) ? IntPtr.Zero : p5.Handle);
-				__args [6] = new JniArgumentValue ((p6 == null) ? IntPtr.Zero : p6.Handle);
-				__args [7] = new JniArgumentValue (native_p7);
+				__args [0] = new JniArgumentValue (isRegularFile);
+				__args [1] = new JniArgumentValue (isDirectory);
+				__args [2] = new JniArgumentValue ((symlinkTarget == null) ? IntPtr.Zero : symlinkTarget.Handle);
+				__args [3] = new JniArgumentValue ((size == null) ? IntPtr.Zero : size.Handle);
+				__args [4] = new JniArgumentValue ((createdAtMillis == null) ? IntPtr.Zero : createdAtMillis.Handle);
+				__args [5] = new JniArgumentValue ((lastModifiedAtMillis == null) ? IntPtr.Zero : lastModifiedAtMillis.Handle);
+				__args [6] = new JniArgumentValue ((lastAccessedAtMillis == null) ? IntPtr.Zero : lastAccessedAtMillis.Handle);
+				__args [7] = new JniArgumentValue (native_extras);
 				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Square.OkIO.FileMetadata> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
-				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p7);
-				global::System.GC.KeepAlive (p2);
-				global::System.GC.KeepAlive (p3);
-				global::System.GC.KeepAlive (p4);
-				global::System.GC.KeepAlive (p5);
-				global::System.GC.KeepAlive (p6);
-				global::System.GC.KeepAlive (p7);
+				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_extras);
+				global::System.GC.KeepAlive (symlinkTarget);
+				global::System.GC.KeepAlive (size);
+				global::System.GC.KeepAlive (createdAtMillis);
+				global::System.GC.KeepAlive (lastModifiedAtMillis);
+				global::System.GC.KeepAlive (lastAccessedAtMillis);
+				global::System.GC.KeepAlive (extras);
 			}
 		}
 
 		// method extra(Lkotlin/reflect/KClass;)Ljava/lang/Object;
 		[global::Android.Runtime.Register ("extra", "(Lkotlin/reflect/KClass;)Ljava/lang/Object;", "")]
 		[global::Java.Interop.JavaTypeParameters (new global::System.String [] {"T"})]
-		public unsafe global::Java.Lang.Object? Extra (global::Kotlin.Reflect.IKClass p0)
+		public unsafe global::Java.Lang.Object? Extra (global::Kotlin.Reflect.IKClass type)
 		{
 			const string __id = "extra.(Lkotlin/reflect/KClass;)Ljava/lang/Object;";
 
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [0] = new JniArgumentValue ((type == null) ? IntPtr.Zero : ((global::Java.Lang.Object) type).Handle);
 				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
-				global::System.GC.KeepAlive (p0);
+				global::System.GC.KeepAlive (type);
 			}
 		}
 

@@ -83,7 +83,7 @@ namespace Square.OkIO
 			static readonly JniPeerMembers _members = new XAPeerMembers ("okio/TypedOptions$Companion", typeof (CompanionStatic));
 
 			[global::Android.Runtime.Register (".ctor", "(Lkotlin/jvm/internal/DefaultConstructorMarker;)V", "")]
-			public unsafe CompanionStatic (global::Kotlin.Jvm.Internal.DefaultConstructorMarker arg0)
+			public unsafe CompanionStatic (global::Kotlin.Jvm.Internal.DefaultConstructorMarker constructorMarker)
 				: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				// A non-zero handle means a Java peer is already attached, so no second Java
@@ -93,7 +93,7 @@ namespace Square.OkIO
 
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					__args [0] = new JniArgumentValue (arg0 == null ? IntPtr.Zero : arg0.Handle);
+					__args [0] = new JniArgumentValue (constructorMarker == null ? IntPtr.Zero : constructorMarker.Handle);
 					// The Java object is allocated first and its handle is attached to this
 					// wrapper, and only then is FinishCreateInstance called with the same
 					// signature.
@@ -103,33 +103,33 @@ namespace Square.OkIO
 				} finally {
 					// Keeps the marker wrapper reachable until the JNI call has returned, so its
 					// handle stays valid during the call.
-					GC.KeepAlive (arg0);
+					GC.KeepAlive (constructorMarker);
 				}
 			}
 
 			[global::Android.Runtime.Register ("of", "(Ljava/lang/Iterable;Lkotlin/jvm/functions/Function1;)Lokio/TypedOptions;", "")]
 			[global::Java.Interop.JavaTypeParameters (new [] {"T"})]
-			public unsafe global::Square.OkIO.TypedOptions Of (global::Java.Lang.IIterable arg0, global::Kotlin.Jvm.Functions.IFunction1 arg1)
+			public unsafe global::Square.OkIO.TypedOptions Of (global::Java.Lang.IIterable values, global::Kotlin.Jvm.Functions.IFunction1 encode)
 			{
 				const string __id = "of.(Ljava/lang/Iterable;Lkotlin/jvm/functions/Function1;)Lokio/TypedOptions;";
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-					__args [0] = new JniArgumentValue (arg0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) arg0).Handle);
-					__args [1] = new JniArgumentValue (arg1 == null ? IntPtr.Zero : ((global::Java.Lang.Object) arg1).Handle);
+					__args [0] = new JniArgumentValue (values == null ? IntPtr.Zero : ((global::Java.Lang.Object) values).Handle);
+					__args [1] = new JniArgumentValue (encode == null ? IntPtr.Zero : ((global::Java.Lang.Object) encode).Handle);
 					// Calls the companion's own of method nonvirtually on this companion instance,
 					// with the iterable and the encoding function.
 					var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
 					return global::Java.Lang.Object.GetObject<global::Square.OkIO.TypedOptions> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
-					GC.KeepAlive (arg0);
-					GC.KeepAlive (arg1);
+					GC.KeepAlive (values);
+					GC.KeepAlive (encode);
 				}
 			}
 
 		}
 
 		[global::Android.Runtime.Register (".ctor", "(Ljava/util/List;Lokio/Options;)V", "")]
-		public unsafe TypedOptions (global::System.Collections.IList? arg0, global::Square.OkIO.Options? arg1)
+		public unsafe TypedOptions (global::System.Collections.IList? list, global::Square.OkIO.Options? options)
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
@@ -137,29 +137,29 @@ namespace Square.OkIO
 
 			// Turns the managed list into a Java list local reference, which this constructor owns
 			// until the finally block.
-			IntPtr native_arg0 = global::Android.Runtime.JavaList.ToLocalJniHandle (arg0);
+			IntPtr native_list = global::Android.Runtime.JavaList.ToLocalJniHandle (list);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue (native_arg0);
-				__args [1] = new JniArgumentValue (arg1 == null ? IntPtr.Zero : arg1.Handle);
+				__args [0] = new JniArgumentValue (native_list);
+				__args [1] = new JniArgumentValue (options == null ? IntPtr.Zero : options.Handle);
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/util/List;Lokio/Options;)V", GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Ljava/util/List;Lokio/Options;)V", this, __args);
 			} finally {
 				// Frees the converted list reference whether the constructor call succeeds or
 				// throws, so local references do not pile up.
-				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_arg0);
-				GC.KeepAlive (arg0);
-				GC.KeepAlive (arg1);
+				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_list);
+				GC.KeepAlive (list);
+				GC.KeepAlive (options);
 			}
 		}
 
 		[global::Android.Runtime.Register ("get", "(I)Ljava/lang/Object;", "")]
-		public override unsafe global::Java.Lang.Object? Get (int p0)
+		public override unsafe global::Java.Lang.Object? Get (int index)
 		{
 			const string __id = "get.(I)Ljava/lang/Object;";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue (p0);
+			__args [0] = new JniArgumentValue (index);
 			// Dispatches virtually to the Java get with the index unchanged, and returns the
 			// element as a plain Java.Lang.Object rather than a typed value.
 			var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
@@ -176,20 +176,20 @@ namespace Square.OkIO
 
 		[global::Android.Runtime.Register ("of", "(Ljava/lang/Iterable;Lkotlin/jvm/functions/Function1;)Lokio/TypedOptions;", "")]
 		[global::Java.Interop.JavaTypeParameters (new [] {"T"})]
-		public static unsafe global::Square.OkIO.TypedOptions Of (global::Java.Lang.IIterable arg0, global::Kotlin.Jvm.Functions.IFunction1 arg1)
+		public static unsafe global::Square.OkIO.TypedOptions Of (global::Java.Lang.IIterable values, global::Kotlin.Jvm.Functions.IFunction1 encode)
 		{
 			const string __id = "of.(Ljava/lang/Iterable;Lkotlin/jvm/functions/Function1;)Lokio/TypedOptions;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue (arg0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) arg0).Handle);
-				__args [1] = new JniArgumentValue (arg1 == null ? IntPtr.Zero : ((global::Java.Lang.Object) arg1).Handle);
+				__args [0] = new JniArgumentValue (values == null ? IntPtr.Zero : ((global::Java.Lang.Object) values).Handle);
+				__args [1] = new JniArgumentValue (encode == null ? IntPtr.Zero : ((global::Java.Lang.Object) encode).Handle);
 				// Uses the static method table, so no companion instance is needed; the signature
 				// is the same one the companion's Of calls.
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 				return global::Java.Lang.Object.GetObject<global::Square.OkIO.TypedOptions> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
-				GC.KeepAlive (arg0);
-				GC.KeepAlive (arg1);
+				GC.KeepAlive (values);
+				GC.KeepAlive (encode);
 			}
 		}
 
